@@ -1,0 +1,21 @@
+namespace Models.Messages.Login.GameServerSelection
+{
+    /// <summary>
+    /// Id 10. The body is a single Int32 server id.
+    /// </summary>
+    public class PickGameServerMessage : Message
+    {
+        public new const int Id = 10;
+        public int ServerId { get; }
+        
+        public PickGameServerMessage(int serverId) : base((ushort) Id)
+        {
+            ContentWriter.Write(serverId);
+            Pack();
+        }
+        public PickGameServerMessage(byte[] content) : base(content)
+        {
+            ServerId = ContentReader.ReadInt32();
+        }
+    }
+}
