@@ -1,5 +1,4 @@
 using Models.World.Livings.Players;
-using Models.World.Livings.Players.Spawn;
 using Models.World.Maps;
 
 namespace Models.Messages.Game.GamePlay.Livings.Players.Spawn
