@@ -7,7 +7,7 @@ namespace Models.Messages.LoginGame
     /// </summary>
     public class GameServerAuthorizationKeyConfirmationMessage : Message
     {
-        public new const int Id = 8;
+        public const int Id = 8;
 
         public enum ResponseCode
         {
@@ -21,7 +21,7 @@ namespace Models.Messages.LoginGame
         public ResponseCode Code { get; }
         public int AccountId { get; }
 
-        public GameServerAuthorizationKeyConfirmationMessage(ResponseCode code, int accountId) : base((ushort) Id)
+        public GameServerAuthorizationKeyConfirmationMessage(ResponseCode code, int accountId) : base(Id)
         {
             ContentWriter.Write((ushort) code);
             ContentWriter.Write(accountId);

@@ -5,13 +5,13 @@ namespace Models.Messages.LoginGame
     /// </summary>
     public class GameServerAuthorizationKeyMessage : Message
     {
-        public new const int Id = 7;
+        public const int Id = 7;
 
         public int Size { get; }
         public byte[] Key { get; }
         public int AccountId { get; }
 
-        public GameServerAuthorizationKeyMessage(int size, byte[] key, int accountId) : base((ushort) Id)
+        public GameServerAuthorizationKeyMessage(int size, byte[] key, int accountId) : base(Id)
         {
             ContentWriter.Write(size);
             // No length prefix; the separate size argument is what the reader uses to frame the

@@ -6,17 +6,17 @@ namespace Models.Messages.LoginGame
     public class GameServerInfoMessage : Message
     {
         /// <summary>
-        /// This Id is a ushort while sibling messages use int; all are cast to ushort for the
-        /// header.
+        /// This Id is a ushort while sibling messages use int; both constants convert to the
+        /// ushort that the header takes.
         /// </summary>
-        public new const ushort Id = 6;
+        public const ushort Id = 6;
 
         public int ServerId { get; }
         public string Name { get; }
         public string Ip { get; }
         public int Port { get; }
 
-        public GameServerInfoMessage(int serverId, string name, string ip, int port) : base((ushort) Id)
+        public GameServerInfoMessage(int serverId, string name, string ip, int port) : base(Id)
         {
             ContentWriter.Write(serverId);
             ContentWriter.Write(name);

@@ -5,13 +5,13 @@ namespace Models.Messages.Login.GameServerSelection
     /// </summary>
     public class AuthorizationKeyMessage : Message
     {
-        public new const int Id = 11;
+        public const int Id = 11;
 
         public int Size { get; }
         public byte[] Key { get; }
         public int AccountId { get; }
 
-        public AuthorizationKeyMessage(int size, byte[] key, int accountId) : base((ushort) Id)
+        public AuthorizationKeyMessage(int size, byte[] key, int accountId) : base(Id)
         {
             ContentWriter.Write(size);
             // Writes the whole array with no length; size must equal key.Length or the reader

@@ -8,14 +8,14 @@ namespace Models.Messages.Login.GameServerSelection
     /// </summary>
     public class GameServerListMessage : Message
     {
-        public new const int Id = 9;
+        public const int Id = 9;
 
         /// <summary>
         /// Filled only when decoding; null on messages built for sending.
         /// </summary>
         public List<GameServerInfo> Servers;
         
-        public GameServerListMessage(IReadOnlyCollection<GameServerInfo> servers) : base((ushort) Id)
+        public GameServerListMessage(IReadOnlyCollection<GameServerInfo> servers) : base(Id)
         {
             // The count is taken up front, so the collection must not change while it is written.
             ContentWriter.Write(servers.Count);

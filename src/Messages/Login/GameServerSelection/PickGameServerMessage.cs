@@ -5,10 +5,10 @@ namespace Models.Messages.Login.GameServerSelection
     /// </summary>
     public class PickGameServerMessage : Message
     {
-        public new const int Id = 10;
+        public const int Id = 10;
         public int ServerId { get; }
         
-        public PickGameServerMessage(int serverId) : base((ushort) Id)
+        public PickGameServerMessage(int serverId) : base(Id)
         {
             ContentWriter.Write(serverId);
             Pack();

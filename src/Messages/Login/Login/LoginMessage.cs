@@ -5,7 +5,7 @@ namespace Models.Messages.Login.Login
     /// </summary>
     public class LoginMessage : Message
     {
-        public new const ushort Id = 1;
+        public const ushort Id = 1;
         public string Login;
         public string Password;
 

@@ -7,7 +7,7 @@ namespace Models.Messages.Login.Login
     /// </summary>
     public class LoginResponseMessage : Message
     {
-        public new const ushort Id = 2;
+        public const ushort Id = 2;
 
         public enum ResponseCode
         {

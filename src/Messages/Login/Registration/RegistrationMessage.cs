@@ -5,10 +5,7 @@ namespace Models.Messages.Login.Registration
     /// </summary>
     public class RegistrationMessage : Message
     {
-        /// <summary>
-        /// "new" hides nothing in the base, which has no public Id; it is only the wire id.
-        /// </summary>
-        public new const ushort Id = 3;
+        public const ushort Id = 3;
         public string Login { get; }
         public string Pseudo { get; }
         public string Password { get; }

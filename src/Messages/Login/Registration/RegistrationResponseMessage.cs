@@ -7,7 +7,7 @@ namespace Models.Messages.Login.Registration
     /// </summary>
     public class RegistrationResponseMessage : Message
     {
-        public new const ushort Id = 4;
+        public const ushort Id = 4;
 
         public enum ResponseCode
         {
