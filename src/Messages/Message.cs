@@ -21,7 +21,7 @@ namespace Models.Messages
         /// <summary>
         /// Only the initial capacity; the stream grows past 1024 bytes if more is written.
         /// </summary>
-        private const int MaxBufferSize = 1024;
+        private const int InitialBufferSize = 1024;
         private readonly MemoryStream _contentBuffer;
         private ushort _id;
         protected BinaryWriter ContentWriter { get; }
@@ -32,7 +32,7 @@ namespace Models.Messages
         {
             _id = id;
             // A resizable MemoryStream, so writes beyond the initial capacity never fail.
-            _contentBuffer = new MemoryStream(MaxBufferSize);
+            _contentBuffer = new MemoryStream(InitialBufferSize);
             ContentWriter = new BinaryWriter(_contentBuffer);
         }
 
@@ -178,14 +178,14 @@ namespace Models.Messages
         private WeaponStats ReadWeaponStats()
         {
             var range = ContentReader.ReadInt32();
-            var speed = ContentReader.ReadInt32();
+            var attackSpeed = ContentReader.ReadInt32();
             var max = ContentReader.ReadInt32();
             var min = ContentReader.ReadInt32();
-            var pSpeed = ContentReader.ReadInt32();
+            var projectileSpeed = ContentReader.ReadInt32();
 
             // Arguments are reordered back to the constructor's min, max, range, attackSpeed,
             // projectileSpeed.
-            return new WeaponStats(min, max, range, speed, pSpeed);
+            return new WeaponStats(min, max, range, attackSpeed, projectileSpeed);
         }
 
         /// <summary>
