@@ -105,10 +105,7 @@ namespace Models.Messages
             // A negative count reads nothing; a large count reads until the stream throws
             // EndOfStreamException.
             for (var i = 0; i < count; i++)
-            {
-                var character = ReadCharacterBaseInfo();
-                characters.Add(character);
-            }
+                characters.Add(ReadCharacterBaseInfo());
 
             return characters;
         }
