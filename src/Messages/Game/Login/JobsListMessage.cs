@@ -10,8 +10,8 @@ namespace Models.Messages.Game.Login
         public Dictionary<int, CharacterJob> Jobs;
 
         /// <summary>
-        /// The dictionary key sits next to each job in the payload, so the same id comes back after
-        /// a round trip.
+        /// Only the jobs are written; the reader keys each one by its Id, so a key comes back the
+        /// same only when it equals its job's Id.
         /// </summary>
         public JobsListMessage(Dictionary<int, CharacterJob> jobs) : base(Id)
         {
